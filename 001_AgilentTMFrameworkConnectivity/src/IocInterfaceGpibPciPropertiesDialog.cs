@@ -27,7 +27,7 @@ namespace Agilent.TMFramework.Connectivity
         #endregion
 
         private IocInterfaceGpibPci m_iocInterfaceGpibPci;
-        private Tallalor488PropertiesDialog m_tallalor488PropertiesDialog;
+        private Agt488PropertiesDialog m_tallalor488PropertiesDialog;
         /// <summary>
         /// True only when the latest showing of the advanced dialog ended with OK.
         /// </summary>
@@ -37,6 +37,14 @@ namespace Agilent.TMFramework.Connectivity
         public IocInterfaceGpibPciPropertiesDialog()
         {
             InitializeComponent();
+        }
+
+        public IocInterfaceGpibPciPropertiesDialog(IocElement element, IocModel model, ApplicationServices services)
+            : base(element, model, services)
+        {
+            InitializeComponent();
+            m_iocInterfaceGpibPci = (IocInterfaceGpibPci)element;
+            m_parentHelp = m_help;
         }
 
         /// <summary>
@@ -311,7 +319,7 @@ namespace Agilent.TMFramework.Connectivity
             // that showing are not applied.
             if ((m_tallalor488PropertiesDialog != null) && m_userOKdTallalor488PropertyChanges)
             {
-                m_tallalor488PropertiesDialog.UpdateTallalor488Properties();
+                m_tallalor488PropertiesDialog.UpdateAgt488Properties();
             }
         }
 
@@ -348,7 +356,7 @@ namespace Agilent.TMFramework.Connectivity
             // closes.
             if (m_tallalor488PropertiesDialog == null)
             {
-                m_tallalor488PropertiesDialog = new Tallalor488PropertiesDialog (m_iocInterfaceGpibPci, m_parentHelp);
+                m_tallalor488PropertiesDialog = new Agt488PropertiesDialog (m_iocInterfaceGpibPci, m_parentHelp);
                 m_tallalor488PropertiesDialog.SendPropertiesViewEvent += new IocElementPropertiesViewEventHandler (this.ReceiveIocElementPropertiesDialogEvent);
                 m_tallalor488PropertiesDialog.UpdatePropertiesDialog ();
             }

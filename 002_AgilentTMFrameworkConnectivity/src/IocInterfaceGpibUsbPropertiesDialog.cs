@@ -3,8 +3,6 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Resources;
-using Agilent.TMFramework.InstrumentIO;
-using Agilent.TMFramework.Connectivity.Io;
 using Agilent.TMFramework.Connectivity.Model;
 using Agilent.TMFramework.Connectivity.Model.DerivedElements;
 
@@ -60,6 +58,16 @@ namespace Agilent.TMFramework.Connectivity
             // Required for Windows Form Designer support
             //
             InitializeComponent();
+        }
+
+        /// <summary>
+        /// Constructs the dialog for the given interface.
+        /// </summary>
+        public IocInterfaceGpibUsbPropertiesDialog(IocElement element, IocModel model, ApplicationServices services)
+            : base(element, model, services)
+        {
+            InitializeComponent();
+            m_iocInterfaceGpibUsb = (IocInterfaceGpibUsb)element;
         }
 
         /// <summary>

@@ -4,8 +4,6 @@ using System.Drawing;
 using System.Data;
 using System.Windows.Forms;
 using System.Resources;
-using Agilent.TMFramework.ApplicationServices;
-using Agilent.TMFramework.ConfigControls;
 using Agilent.TMFramework.Connectivity.Model;
 
 namespace Agilent.TMFramework.Connectivity
@@ -596,7 +594,7 @@ namespace Agilent.TMFramework.Connectivity
         /// usable after the element constructor.
         /// </summary>
         protected IocInterfaceGpibUsb m_iocInterfaceGpibUsb = null;
-        protected Agilent.TMFramework.Connectivity.Model.DerivedElements.Tallalor488PropertiesDialog m_tallalor488PropertiesDialog = null;
+        protected Agilent.TMFramework.Connectivity.Model.DerivedElements.Agt488PropertiesDialog m_tallalor488PropertiesDialog = null;
 
         public IocInterfaceGpibUsbPropertiesView()
         {
@@ -604,7 +602,7 @@ namespace Agilent.TMFramework.Connectivity
             this.ConfigureColors();
         }
 
-        public IocInterfaceGpibUsbPropertiesView(IocElement element, IocModel model, ApplicationServices.ApplicationServices services) : base(element, model, services)
+        public IocInterfaceGpibUsbPropertiesView(IocElement element, IocModel model, ApplicationServices services) : base(element, model, services)
         {
             InitializeComponent();
             // The cast throws if the element is not an IocInterfaceGpibUsb, so this view must only
