@@ -32,6 +32,7 @@ namespace Tests
         {
             TestStore.WhenShown<Agt488PropertiesDialog>(d =>
             {
+                TestStore.Find<Button>(d, "m_helpButton").PerformClick();
                 TestStore.Find<TextBox>(d, "m_boardNumberTextBox").Text = boardNumber;
                 TestStore.Find<Button>(d, button).PerformClick();
             });
@@ -132,6 +133,7 @@ namespace Tests
                 Run488Dialog(dialog, "5", "buttonCancel");
                 TestStore.Find<Button>(dialog, "buttonOK").PerformClick();
             }
+            Assert.Equal("488 Properties", m_services.Help.Topic);
             Assert.Equal(2, m_pci.Agilent488BoardNumber);
 
             using (IocInterfaceGpibPciPropertiesDialog dialog = Dialog())
