@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using Agilent.TMFramework.Connectivity;
-using Agilent.TMFramework.Connectivity.Model.DerivedElements;
 using Xunit;
 
 namespace Tests
@@ -26,17 +25,6 @@ namespace Tests
             IocInterfaceGpibPciPropertiesDialog dialog = (IocInterfaceGpibPciPropertiesDialog)m_pci.CreateDefaultPropertiesDialog(new IocModel(), m_services);
             dialog.Show();
             return dialog;
-        }
-
-        private static void Run488Dialog(IocInterfaceGpibPciPropertiesDialog dialog, string boardNumber, string button)
-        {
-            TestStore.WhenShown<Agt488PropertiesDialog>(d =>
-            {
-                TestStore.Find<Button>(d, "m_helpButton").PerformClick();
-                TestStore.Find<TextBox>(d, "m_boardNumberTextBox").Text = boardNumber;
-                TestStore.Find<Button>(d, button).PerformClick();
-            });
-            TestStore.Find<Button>(dialog, "m_tallalor488PropertiesButton").PerformClick();
         }
 
         [Theory]
@@ -129,8 +117,8 @@ namespace Tests
         {
             using (IocInterfaceGpibPciPropertiesDialog dialog = Dialog())
             {
-                Run488Dialog(dialog, "4", "buttonOK");
-                Run488Dialog(dialog, "5", "buttonCancel");
+                TestStore.Run488Dialog(dialog, "m_tallalor488PropertiesButton", "4", "buttonOK");
+                TestStore.Run488Dialog(dialog, "m_tallalor488PropertiesButton", "5", "buttonCancel");
                 TestStore.Find<Button>(dialog, "buttonOK").PerformClick();
             }
             Assert.Equal("488 Properties", m_services.Help.Topic);
@@ -138,7 +126,7 @@ namespace Tests
 
             using (IocInterfaceGpibPciPropertiesDialog dialog = Dialog())
             {
-                Run488Dialog(dialog, "4", "buttonOK");
+                TestStore.Run488Dialog(dialog, "m_tallalor488PropertiesButton", "4", "buttonOK");
                 TestStore.Find<Button>(dialog, "buttonOK").PerformClick();
             }
             Assert.Equal(4, m_pci.Agilent488BoardNumber);

@@ -74,6 +74,21 @@ namespace Tests
         }
 
         /// <summary>
+        /// Opens a dialog's 488 dialog with its open button; there asks for help, enters the
+        /// board number and closes with the given button.
+        /// </summary>
+        public static void Run488Dialog(Form dialog, string openButton, string boardNumber, string button)
+        {
+            WhenShown<Agilent.TMFramework.Connectivity.Model.DerivedElements.Agt488PropertiesDialog>(d =>
+            {
+                Find<Button>(d, "m_helpButton").PerformClick();
+                Find<TextBox>(d, "m_boardNumberTextBox").Text = boardNumber;
+                Find<Button>(d, button).PerformClick();
+            });
+            Find<Button>(dialog, openButton).PerformClick();
+        }
+
+        /// <summary>
         /// Runs the action on the next modal form of type T once it shows.
         /// </summary>
         public static void WhenShown<T>(Action<T> action) where T : Form
