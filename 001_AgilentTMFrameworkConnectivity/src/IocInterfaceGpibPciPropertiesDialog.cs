@@ -379,11 +379,12 @@ namespace Agilent.TMFramework.Connectivity
 
         private void IocInterfaceGpibPciPropertiesDialog_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
         {
-            // Dropping the reference means the next click builds a fresh advanced dialog from the
-            // element.
+            // Disposing and dropping the advanced dialog means the next click builds a fresh one
+            // from the element.
             if (m_tallalor488PropertiesDialog != null)
             {
-                m_tallalor488PropertiesDialog.SendPropertiesDialogEvent -= new IocElementPropertiesViewEventHandler (this.ReceiveIocElementPropertiesDialogEvent);
+                m_tallalor488PropertiesDialog.SendPropertiesViewEvent -= new IocElementPropertiesViewEventHandler (this.ReceiveIocElementPropertiesDialogEvent);
+                m_tallalor488PropertiesDialog.Dispose();
                 m_tallalor488PropertiesDialog = null;
             }
         }

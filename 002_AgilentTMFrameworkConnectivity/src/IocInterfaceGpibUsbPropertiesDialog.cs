@@ -573,9 +573,9 @@ namespace Agilent.TMFramework.Connectivity
                 m_iocInterfaceGpibUsb.BusAddress = GetSelectedBusAddress(m_busAddressComboBox);
             }
 
-            // This runs whenever the subdialog has been created, even if the user cancelled it.
-            // Only the Agt488 property push below depends on the OK flag.
-            if (m_agt488PropertiesDialog != null) {
+            // Like the Agt488 property push below, this runs only when the user's most recent use
+            // of the subdialog ended with OK, so edits cancelled there are not written.
+            if ((m_agt488PropertiesDialog != null) && m_userOKdAgt488PropertyChanges) {
                 m_agt488PropertiesDialog.UpdateIocElement();
             }
 
