@@ -117,8 +117,8 @@ namespace Tests
         {
             using (IocInterfaceGpibPciPropertiesDialog dialog = Dialog())
             {
-                TestStore.Run488Dialog(dialog, "m_tallalor488PropertiesButton", "4", "buttonOK");
-                TestStore.Run488Dialog(dialog, "m_tallalor488PropertiesButton", "5", "buttonCancel");
+                TestStore.Run488Dialog(dialog, "m_agt488PropertiesButton", "4", "buttonOK");
+                TestStore.Run488Dialog(dialog, "m_agt488PropertiesButton", "5", "buttonCancel");
                 TestStore.Find<Button>(dialog, "buttonOK").PerformClick();
             }
             Assert.Equal("488 Properties", m_services.Help.Topic);
@@ -126,7 +126,7 @@ namespace Tests
 
             using (IocInterfaceGpibPciPropertiesDialog dialog = Dialog())
             {
-                TestStore.Run488Dialog(dialog, "m_tallalor488PropertiesButton", "4", "buttonOK");
+                TestStore.Run488Dialog(dialog, "m_agt488PropertiesButton", "4", "buttonOK");
                 TestStore.Find<Button>(dialog, "buttonOK").PerformClick();
             }
             Assert.Equal(4, m_pci.Agilent488BoardNumber);

@@ -22,16 +22,16 @@ namespace Agilent.TMFramework.Connectivity
         private CheckBox m_autoIdentifyCheckBox;
         private SiclAddressInputControl m_siclAddressInputControl;
         private ErrorProvider m_errorProvider;
-        private Button m_tallalor488PropertiesButton;
+        private Button m_agt488PropertiesButton;
         private ComboBox m_logicalUnitComboBox;
         #endregion
 
         private IocInterfaceGpibPci m_iocInterfaceGpibPci;
-        private Agt488PropertiesDialog m_tallalor488PropertiesDialog;
+        private Agt488PropertiesDialog m_agt488PropertiesDialog;
         /// <summary>
         /// True only when the latest showing of the advanced dialog ended with OK.
         /// </summary>
-        private Boolean m_userOKdTallalor488PropertyChanges = false;
+        private Boolean m_userOKdAgt488PropertyChanges = false;
         private HelpWrapper m_parentHelp;
 
         public IocInterfaceGpibPciPropertiesDialog()
@@ -54,9 +54,9 @@ namespace Agilent.TMFramework.Connectivity
         {
             if(disposing)
             {
-                if (m_tallalor488PropertiesDialog != null) 
+                if (m_agt488PropertiesDialog != null) 
                 {
-                    m_tallalor488PropertiesDialog.Dispose();
+                    m_agt488PropertiesDialog.Dispose();
                 }
                 if(components != null)
                 {
@@ -83,7 +83,7 @@ namespace Agilent.TMFramework.Connectivity
             this.m_autoIdentifyCheckBox = new System.Windows.Forms.CheckBox();
             this.m_siclAddressInputControl = new SiclAddressInputControl();
             this.m_errorProvider = new System.Windows.Forms.ErrorProvider(this.components);
-            this.m_tallalor488PropertiesButton = new System.Windows.Forms.Button();
+            this.m_agt488PropertiesButton = new System.Windows.Forms.Button();
             ((System.ComponentModel.ISupportInitialize)(this.m_errorProvider)).BeginInit();
             this.SuspendLayout();
             // 
@@ -207,17 +207,17 @@ namespace Agilent.TMFramework.Connectivity
             this.m_errorProvider.ContainerControl = this;
             resources.ApplyResources(this.m_errorProvider, "m_errorProvider");
             // 
-            // m_tallalor488PropertiesButton
+            // m_agt488PropertiesButton
             // 
-            resources.ApplyResources(this.m_tallalor488PropertiesButton, "m_tallalor488PropertiesButton");
-            this.m_tallalor488PropertiesButton.Name = "m_tallalor488PropertiesButton";
-            this.m_toolTips.SetToolTip(this.m_tallalor488PropertiesButton, resources.GetString("m_tallalor488PropertiesButton.ToolTip"));
-            this.m_tallalor488PropertiesButton.Click += new System.EventHandler(this.m_tallalor488PropertiesButton_Click);
+            resources.ApplyResources(this.m_agt488PropertiesButton, "m_agt488PropertiesButton");
+            this.m_agt488PropertiesButton.Name = "m_agt488PropertiesButton";
+            this.m_toolTips.SetToolTip(this.m_agt488PropertiesButton, resources.GetString("m_agt488PropertiesButton.ToolTip"));
+            this.m_agt488PropertiesButton.Click += new System.EventHandler(this.m_agt488PropertiesButton_Click);
             // 
             // IocInterfaceGpibPciPropertiesDialog
             // 
             resources.ApplyResources(this, "$this");
-            this.Controls.Add(this.m_tallalor488PropertiesButton);
+            this.Controls.Add(this.m_agt488PropertiesButton);
             this.Controls.Add(this.m_siclAddressInputControl);
             this.Controls.Add(this.m_autoIdentifyCheckBox);
             this.Controls.Add(this.m_visaNameComboBox);
@@ -247,7 +247,7 @@ namespace Agilent.TMFramework.Connectivity
             this.Controls.SetChildIndex(this.m_visaNameComboBox, 0);
             this.Controls.SetChildIndex(this.m_autoIdentifyCheckBox, 0);
             this.Controls.SetChildIndex(this.m_siclAddressInputControl, 0);
-            this.Controls.SetChildIndex(this.m_tallalor488PropertiesButton, 0);
+            this.Controls.SetChildIndex(this.m_agt488PropertiesButton, 0);
             ((System.ComponentModel.ISupportInitialize)(this.m_errorProvider)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
@@ -317,9 +317,9 @@ namespace Agilent.TMFramework.Connectivity
             // Changes from the advanced dialog are pushed to the element only if its most recent
             // showing ended with OK. Cancelling there leaves this flag false, so edits made during
             // that showing are not applied.
-            if ((m_tallalor488PropertiesDialog != null) && m_userOKdTallalor488PropertyChanges)
+            if ((m_agt488PropertiesDialog != null) && m_userOKdAgt488PropertyChanges)
             {
-                m_tallalor488PropertiesDialog.UpdateAgt488Properties();
+                m_agt488PropertiesDialog.UpdateAgt488Properties();
             }
         }
 
@@ -349,29 +349,29 @@ namespace Agilent.TMFramework.Connectivity
 
         //======================================================================
 
-        private void m_tallalor488PropertiesButton_Click(object sender, System.EventArgs e)
+        private void m_agt488PropertiesButton_Click(object sender, System.EventArgs e)
         {
             // The advanced dialog is built and filled from the element only once, then reused on
             // every click. Edits made in it therefore carry over between showings until this form
             // closes.
-            if (m_tallalor488PropertiesDialog == null)
+            if (m_agt488PropertiesDialog == null)
             {
-                m_tallalor488PropertiesDialog = new Agt488PropertiesDialog (m_iocInterfaceGpibPci, m_parentHelp);
-                m_tallalor488PropertiesDialog.SendPropertiesViewEvent += new IocElementPropertiesViewEventHandler (this.ReceiveIocElementPropertiesDialogEvent);
-                m_tallalor488PropertiesDialog.UpdatePropertiesDialog ();
+                m_agt488PropertiesDialog = new Agt488PropertiesDialog (m_iocInterfaceGpibPci, m_parentHelp);
+                m_agt488PropertiesDialog.SendPropertiesViewEvent += new IocElementPropertiesViewEventHandler (this.ReceiveIocElementPropertiesDialogEvent);
+                m_agt488PropertiesDialog.UpdatePropertiesDialog ();
             }
 
             // Cleared before showing, so the flag always reflects only the latest showing. An
             // earlier OK followed by a cancel applies nothing.
-            m_userOKdTallalor488PropertyChanges = false;
-            DialogResult result = m_tallalor488PropertiesDialog.ShowDialog();
+            m_userOKdAgt488PropertyChanges = false;
+            DialogResult result = m_agt488PropertiesDialog.ShowDialog();
             if (result == DialogResult.OK)
             {
-                m_userOKdTallalor488PropertyChanges = true;
+                m_userOKdAgt488PropertyChanges = true;
             }
             else
             {
-                m_userOKdTallalor488PropertyChanges = false;
+                m_userOKdAgt488PropertyChanges = false;
             }
         }
 
@@ -381,11 +381,11 @@ namespace Agilent.TMFramework.Connectivity
         {
             // Disposing and dropping the advanced dialog means the next click builds a fresh one
             // from the element.
-            if (m_tallalor488PropertiesDialog != null)
+            if (m_agt488PropertiesDialog != null)
             {
-                m_tallalor488PropertiesDialog.SendPropertiesViewEvent -= new IocElementPropertiesViewEventHandler (this.ReceiveIocElementPropertiesDialogEvent);
-                m_tallalor488PropertiesDialog.Dispose();
-                m_tallalor488PropertiesDialog = null;
+                m_agt488PropertiesDialog.SendPropertiesViewEvent -= new IocElementPropertiesViewEventHandler (this.ReceiveIocElementPropertiesDialogEvent);
+                m_agt488PropertiesDialog.Dispose();
+                m_agt488PropertiesDialog = null;
             }
         }
     }

@@ -594,7 +594,7 @@ namespace Agilent.TMFramework.Connectivity
         /// usable after the element constructor.
         /// </summary>
         protected IocInterfaceGpibUsb m_iocInterfaceGpibUsb = null;
-        protected Agilent.TMFramework.Connectivity.Model.DerivedElements.Agt488PropertiesDialog m_tallalor488PropertiesDialog = null;
+        protected Agilent.TMFramework.Connectivity.Model.DerivedElements.Agt488PropertiesDialog m_agt488PropertiesDialog = null;
 
         public IocInterfaceGpibUsbPropertiesView()
         {
@@ -621,9 +621,9 @@ namespace Agilent.TMFramework.Connectivity
         {
             if (disposing)
             {
-                if (m_tallalor488PropertiesDialog != null)
+                if (m_agt488PropertiesDialog != null)
                 {
-                    m_tallalor488PropertiesDialog.Dispose();
+                    m_agt488PropertiesDialog.Dispose();
                 }
 
                 if (components != null)
