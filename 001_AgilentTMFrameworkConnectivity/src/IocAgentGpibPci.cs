@@ -233,13 +233,11 @@ namespace Agilent.TMFramework.Connectivity
         /// </summary>
         private static IntfEntryStruct ConvertToIntfEntryStruct(IocInterfaceGpibPci info)
         {
-            int ln = int.Parse(info.LogicalUnit);
-
             IntfEntryStruct siclInfo = new IntfEntryStruct();
             siclInfo.name = info.SiclInterfaceId;
             siclInfo.visa_name = info.VisaInterfaceId;
             siclInfo.visa_intf_type = VisaInfo.GetVisaInterfaceTypeString(info.VisaInterfaceType);
-            siclInfo.lu = ln;
+            siclInfo.lu = int.Parse(info.LogicalUnit);
             siclInfo.base_address = info.BaseAddress;
             siclInfo.irq = info.Irq;
             siclInfo.busaddr = info.BusAddress;
@@ -292,7 +290,6 @@ namespace Agilent.TMFramework.Connectivity
         /// </summary>
         public static string GetSelectionEntry()
         {
-            s_selectionEntry = ResMgr.GetString("InterfaceSelectionEntry");
             IocInterface[] info;
             IocInterfaceGpibPci pciInfo;
 
@@ -365,9 +362,6 @@ namespace Agilent.TMFramework.Connectivity
 
             if (intfIndex >= 0 && intfIndex < count) 
             {
-                // This object is discarded right away when the converted result is assigned a few
-                // lines later.
-                pciInfo = new IocInterfaceGpibPci();
                 IntfEntryStruct siclInfo;
                 siclInfo = new IntfEntryStruct();
 
@@ -445,9 +439,7 @@ namespace Agilent.TMFramework.Connectivity
 
         public static int DeleteInterfaceEntry(string intfSectionName)
         {
-            int ret = DeleteInterfaceEntryRaw(intfSectionName, 1);
-
-            return ret;
+            return DeleteInterfaceEntryRaw(intfSectionName, 1);
         }
 
         /// <summary>
@@ -486,7 +478,7 @@ namespace Agilent.TMFramework.Connectivity
                     IocUtility.KeyValueExists(intfRegKey, "BusAddr", string.Empty, errorMessageList);
                     // The allowed range is 0 to 30. A missing value reads as 0, which passes this
                     // check; the missing value is reported by KeyValueExists above instead.
-                    int busAddr = intfRegKey.GetValue("BusAddr", (int)0);
+                    int busAddr = intfRegKey.GetValue("BusAddr", 0);
                     if ((busAddr < 0) || (busAddr > 30))
                         errorMessageList.Add(string.Format(ResMgr.GetString("BusAddressOutOfRange"), busAddr));
                         

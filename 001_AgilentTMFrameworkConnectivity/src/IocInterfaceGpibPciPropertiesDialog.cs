@@ -286,8 +286,7 @@ namespace Agilent.TMFramework.Connectivity
             
             // The address is selected again by its text after the fill, so the list shows the
             // element's current address.
-            int localBusAddress = m_iocInterfaceGpibPci.BusAddress;
-            SelectItemInComboBox(localBusAddress.ToString(), m_busAddressComboBox);
+            SelectItemInComboBox(m_iocInterfaceGpibPci.BusAddress.ToString(), m_busAddressComboBox);
         }
 
         //======================================================================

@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
+using Agilent.TMFramework.Connectivity.IoConfiguration;
 
 namespace Agilent.TMFramework.Connectivity
 {
@@ -345,13 +346,13 @@ namespace Agilent.TMFramework.Connectivity
 						  
 			// View title
 			string strTitle = ResMgr.GetString("ViewTitle");
-            // PNP model code 2817 leaves the resource title's "82350" unchanged and 4632 turns it
-            // into "82351"; any other code also keeps the title as stored.
-            if (m_IocInterfaceGpibPci.PnpModelCode == 2817)
+            // The 82350's model code leaves the resource title's "82350" unchanged and the 82351's
+            // turns it into "82351"; any other code also keeps the title as stored.
+            if (m_IocInterfaceGpibPci.PnpModelCode == (int)ModelCode.PciGpibEvalCard)
             {
                 strTitle = strTitle.Replace("82350", "82350");
             }
-            else if (m_IocInterfaceGpibPci.PnpModelCode == 4632)
+            else if (m_IocInterfaceGpibPci.PnpModelCode == (int)ModelCode.PciGpibEvalCardPc4)
             {
                 strTitle = strTitle.Replace("82350", "82351");
             }
@@ -422,8 +423,7 @@ namespace Agilent.TMFramework.Connectivity
 		// ----------------------
 		public override void ShowHelp()
 		{
-			string strHelp = "PCI GPIB interface properties";
-			ShowAceHelp(strHelp);
+			ShowAceHelp(HelpConstants.InterfaceGpibPciViewHelpLink);
 		}
 
 		// ------------------------------

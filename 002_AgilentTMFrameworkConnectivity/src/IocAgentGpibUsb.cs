@@ -157,9 +157,7 @@ namespace Agilent.TMFramework.Connectivity
 		{
 			get
 			{
-				string intfTypeStr = VisaInfo.GetVisaInterfaceTypeString(s_visaIntfType);
-
-				return intfTypeStr;
+				return VisaInfo.GetVisaInterfaceTypeString(s_visaIntfType);
 			}
 		}
 
@@ -295,7 +293,7 @@ namespace Agilent.TMFramework.Connectivity
 			// would turn it into "82357AA".
 			s_selectionEntry = ResMgr.GetString("InterfaceSelectionEntry");
 
-			Agilent.TMFramework.Connectivity.IocInterface[] intf;
+			IocInterface[] intf;
 			// Asks the native library again each time, so the label follows the adapters currently
 			// plugged in.
 			GetUnconfiguredInterfaces(out intf);
@@ -305,7 +303,7 @@ namespace Agilent.TMFramework.Connectivity
 			{
 				// This cast always holds, because GetUnconfiguredInterfaces fills the array only
 				// with IocInterfaceGpibUsb.
-				Agilent.TMFramework.Connectivity.IocInterfaceGpibUsb gpibusb = (Agilent.TMFramework.Connectivity.IocInterfaceGpibUsb)intf[i];
+				IocInterfaceGpibUsb gpibusb = (IocInterfaceGpibUsb)intf[i];
 				// Model 0x00000107 is labelled 82357A and 0x00000718 is labelled 82357B; any other
 				// model sets neither flag.
 				if (0 == gpibusb.PnpModel.CompareTo ("0x00000107"))
@@ -317,7 +315,7 @@ namespace Agilent.TMFramework.Connectivity
 					check82357B = true;
 				}
 			}
-			if (check82357A && check82357B != false)
+			if (check82357A && check82357B)
 			{
 				// Replace changes every occurrence of "82357" in the text, not just the first.
 				s_selectionEntry = s_selectionEntry.Replace ("82357", "82357A/B");
@@ -339,9 +337,7 @@ namespace Agilent.TMFramework.Connectivity
 
 		public static string GetDescriptionText()
 		{
-			string retVal = ResMgr.GetString("InterfaceDescriptionText");
-
-			return retVal;
+			return ResMgr.GetString("InterfaceDescriptionText");
 		}
 
 
@@ -437,8 +433,7 @@ namespace Agilent.TMFramework.Connectivity
 
 		public static int DeleteInterfaceEntry(string intfSectionName)
 		{
-			int retCode = DeleteInterfaceEntryRaw(intfSectionName, 1);
-			return retCode;
+			return DeleteInterfaceEntryRaw(intfSectionName, 1);
 		}
 
 
@@ -594,14 +589,14 @@ namespace Agilent.TMFramework.Connectivity
 		public static void GetUnconfiguredInterfaces(out IocInterface[] info)
 		{
 			// Never null; the array is empty when the native count is zero or negative.
-			info = new Agilent.TMFramework.Connectivity.IocInterfaceGpibUsb[0];
+			info = new IocInterfaceGpibUsb[0];
 
 			int intfCount = GetUnconfiguredInterfaceCount();
 			if (intfCount > 0)
 			{
 				// The runtime array type is IocInterfaceGpibUsb[]. Storing another IocInterface
 				// kind in it throws ArrayTypeMismatchException.
-				info = new Agilent.TMFramework.Connectivity.IocInterfaceGpibUsb[intfCount];
+				info = new IocInterfaceGpibUsb[intfCount];
 				for (int i = 0; i < intfCount; i++)
 				{
 					IntfEntryStruct siclInfo = new IntfEntryStruct();

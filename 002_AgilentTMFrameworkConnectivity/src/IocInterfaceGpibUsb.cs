@@ -46,7 +46,7 @@ namespace Agilent.TMFramework.Connectivity
 			// 21.
 			this.DeviceCapacity = s_DeviceCapacityGpib;
 			this.DeviceDiscoveryEnabled = true;	// always for real instruments
-			this.VisaInterfaceType = Agilent.TMFramework.Connectivity.VisaInterfaceType.Gpib;
+			this.VisaInterfaceType = VisaInterfaceType.Gpib;
 			this.BusAddress = s_BusAddress_InitialValue;
 		}
 
@@ -142,9 +142,7 @@ namespace Agilent.TMFramework.Connectivity
 		/// </summary>
 		public override bool IsEquivalent(IocElement element)
 		{
-			bool equivalent = base.IsEquivalent(element);
-
-			return equivalent;
+			return base.IsEquivalent(element);
 		}
 
 		public override IocElement MakeCopy()
@@ -205,7 +203,7 @@ namespace Agilent.TMFramework.Connectivity
 		}
    
 		// Used to override virtual method on IocElement
-		public override IocElementPropertiesView CreateDefaultPropertiesView(Agilent.TMFramework.Connectivity.IocModel model, Agilent.TMFramework.Connectivity.ApplicationServices services)
+		public override IocElementPropertiesView CreateDefaultPropertiesView(IocModel model, ApplicationServices services)
 		{
 			IocInterfacePropertiesView view = new IocInterfaceGpibUsbPropertiesView(this, model, services);
 			// Returned hidden; showing it is left to the caller.
@@ -213,7 +211,7 @@ namespace Agilent.TMFramework.Connectivity
 			return view;
 		}
 	
-		public override IocElementPropertiesDialog CreateDefaultPropertiesDialog(Agilent.TMFramework.Connectivity.IocModel model, Agilent.TMFramework.Connectivity.ApplicationServices services)
+		public override IocElementPropertiesDialog CreateDefaultPropertiesDialog(IocModel model, ApplicationServices services)
 		{
 			IocInterfacePropertiesDialog dialog = new IocInterfaceGpibUsbPropertiesDialog(this, model, services);
 			dialog.Hide();

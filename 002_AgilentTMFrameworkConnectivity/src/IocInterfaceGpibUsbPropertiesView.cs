@@ -659,7 +659,7 @@ namespace Agilent.TMFramework.Connectivity
             ViewDescription = propViewDescription;
 
             m_visaNameTextBox.Text = m_iocInterfaceGpibUsb.VisaInterfaceId;
-            m_serialNumberTextBox.Text = m_iocInterfaceGpibUsb.PnpSn.ToString();
+            m_serialNumberTextBox.Text = m_iocInterfaceGpibUsb.PnpSn;
             m_busAddressTextBox.Text = m_iocInterfaceGpibUsb.BusAddress.ToString();
             m_siclNameTextBox.Text = m_iocInterfaceGpibUsb.SiclInterfaceId;
             m_logicalUnitTextBox.Text = m_iocInterfaceGpibUsb.LogicalUnit;
@@ -698,8 +698,7 @@ namespace Agilent.TMFramework.Connectivity
 
         public override void ShowHelp()
         {
-            string applicationName = "USB-GPIB interface properties";
-            base.ShowAceHelp(applicationName);
+            base.ShowAceHelp(HelpConstants.InterfaceGpibUsbViewHelpLink);
         }
         /// <summary>
         /// The read-only text boxes are set to the base background so they read as plain text
