@@ -7,6 +7,6 @@ namespace Agilent.TMFramework.Connectivity
 	{
 		public const string InterfaceGpibUsbDialogHelpLink = "USB-GPIB interface: changing properties";
 		public const string InterfaceGpibUsbViewHelpLink = "USB-GPIB interface properties";
-		public const string InterfaceGpibPciHelpFileName = "USBGPIB.chm";
+		public const string InterfaceGpibUsbHelpFileName = "USBGPIB.chm";
 	}
 }
