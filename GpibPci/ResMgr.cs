@@ -3,7 +3,7 @@ using System.Resources;
 namespace Agilent.TMFramework.Connectivity
 {
     /// <summary>
-    /// Reads the part's own strings (src/Strings.resx, embedded as Strings.resources). Each part
+    /// Reads the part's own strings (Strings.resx, embedded as Strings.resources). Each part
     /// builds this file into its own assembly, so each reads its own strings.
     /// </summary>
     internal sealed class ResMgr
